@@ -56,6 +56,38 @@ namespace EmptySchedule_Baseline1 {
             }
         }
     }
+    /// <summary>
+    /// Message part that holds an XlangOrchestrations.Schema1 document as its XML.
+    /// </summary>
+    [System.Serializable]
+    public sealed class __XlangOrchestrations_Schema1__ : Microsoft.XLANGs.Core.Part {
+        public __XlangOrchestrations_Schema1__(Microsoft.XLANGs.Core.XMessage msg, string name, int index) : 
+                base(msg, name, index) {
+        }
+        public override System.Type Type {
+            get {
+                return typeof(XlangOrchestrations.Schema1);
+            }
+        }
+    }
+    /// <summary>
+    /// Port type of Port_1, on which SimpleSchedule receives its activating document.
+    /// </summary>
+    public sealed class PortType_1 : Microsoft.BizTalk.XLANGs.BTXEngine.BTXPortBase {
+        public PortType_1(int portIndex, Microsoft.BizTalk.XLANGs.BTXEngine.BTXService service) : 
+                base(portIndex, service) {
+        }
+        public static Microsoft.XLANGs.Core.OperationInfo Operation_1 = new Microsoft.XLANGs.Core.OperationInfo("Operation_1", System.Web.Services.Description.OperationFlow.OneWay, typeof(__messagetype_XlangOrchestrations_Schema1));
+    }
+    /// <summary>
+    /// Port type of Port_2, on which SimpleSchedule sends the document on.
+    /// </summary>
+    public sealed class PortType_3 : Microsoft.BizTalk.XLANGs.BTXEngine.BTXPortBase {
+        public PortType_3(int portIndex, Microsoft.BizTalk.XLANGs.BTXEngine.BTXService service) : 
+                base(portIndex, service) {
+        }
+        public static Microsoft.XLANGs.Core.OperationInfo Operation_1 = new Microsoft.XLANGs.Core.OperationInfo("Operation_1", System.Web.Services.Description.OperationFlow.OneWay, typeof(__messagetype_XlangOrchestrations_Schema1));
+    }
     [Microsoft.XLANGs.BaseTypes.BPELExportable(false)]
     public sealed class _MODULE_PROXY_ {
         public _MODULE_PROXY_() {
