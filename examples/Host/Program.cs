@@ -10,9 +10,10 @@ if (args.Length == 0) {
     return 2;
 }
 Type serviceType = typeof(EmptySchedule_Baseline1._MODULE_PROXY_).Assembly.GetType("EmptySchedule_Baseline1.SimpleSchedule", true);
+Guid activation = BTXService.ActivationSubscriptions(serviceType)[0];
 var session = new BTXSession();
 foreach (string file in args) {
-    session.Publish(BTXService.ActivationSubscriptions(serviceType)[0], File.ReadAllText(file));
+    session.Publish(activation, File.ReadAllText(file));
     var tracker = new BTXEvents();
     var instance = (BTXService)Activator.CreateInstance(serviceType, Guid.NewGuid(), session, tracker);
     StopConditions stop = instance.Run(StopConditions.Completed);
