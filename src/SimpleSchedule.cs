@@ -362,8 +362,7 @@ namespace EmptySchedule_Baseline1 {
         }
         
         private void ConstructorHelper() {
-            SimpleSchedule _this = this;
-            _this._segments = new Microsoft.XLANGs.Core.Segment[] {
+            _segments = new Microsoft.XLANGs.Core.Segment[] {
                     new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment0), 0, 0, 0), 
                     new Microsoft.XLANGs.Core.Segment(new Microsoft.XLANGs.Core.Segment.SegmentCode(this.segment1), 1, 1, 1)};
             // Two segments are registered: segment0 drives the root context at index 0 and
