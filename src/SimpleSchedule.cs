@@ -619,7 +619,7 @@ namespace EmptySchedule_Baseline1 {
             // Steps from here run once progress reaches 4. They close the child context, mark the
             // service done and commit the root context, in that order.
             __SimpleSchedule_.Finally();
-            this.ServiceDone(__Segment, ((Context)(_stateMgrs[0])));
+            this.ServiceDone(__Segment, __currentContext);
             __SimpleSchedule_root.OnCommit();
             return StopConditions.Completed;
         }
@@ -684,7 +684,7 @@ namespace EmptySchedule_Baseline1 {
                 // receive always writes into a message owned by this context.
                 __SimpleSchedule_.__Message_1 = new __messagetype_XlangOrchestrations_Schema1("Message_1", __SimpleSchedule_);
                 __SimpleSchedule_.RefMessage(__SimpleSchedule_.__Message_1);
-                Port_1.ReceiveMessage(0, __pEnvelope, __SimpleSchedule_.__Message_1, null, ((Context)(_stateMgrs[1])), __Segment);
+                Port_1.ReceiveMessage(0, __pEnvelope, __SimpleSchedule_.__Message_1, null, __currentContext, __Segment);
                 // Port_1 is closed straight after the one activating receive. No later step
                 // receives on it, and setting it to null keeps the close from running twice.
                 if ((Port_1 != null)) {
