@@ -745,8 +745,8 @@ namespace EmptySchedule_Baseline1 {
                     Port_2.Close(__SimpleSchedule_, __Segment);
                     Port_2 = null;
                 }
-                // Progress is not advanced past 7 before returning here. The PreProgressInc call
-                // to 8 has already recorded it.
+                // No PostProgressInc follows the send before returning here. The PreProgressInc
+                // call above has already recorded progress 8.
                 if (((StopConditions.OutgoingRqst & stopOn) != 0)) {
                     return StopConditions.OutgoingRqst;
                 }
